@@ -1,0 +1,12 @@
+using System;
+
+namespace VKAssist
+{
+    /// <summary>
+    /// Event payload carrying a single text message to subscribers.
+    /// </summary>
+    public class EventArgsMsg : EventArgs
+    {
+        public string Msg { get; }
+    }
+}
