@@ -7,6 +7,11 @@ namespace VKAssist
     /// </summary>
     public class EventArgsMsg : EventArgs
     {
+        public EventArgsMsg(string msg)
+        {
+            Msg = msg;
+        }
+
         public string Msg { get; }
     }
 }
