@@ -18,7 +18,7 @@ namespace VKAssist
             
             // Every sex other than Male or Female, null included, maps to one value and so
             // compares equal.
-            byte getform(VkNet.Enums.SafetyEnums.Sex? sex)
+            byte GetSexGroup(VkNet.Enums.SafetyEnums.Sex? sex)
             {
                 if (sex == VkNet.Enums.SafetyEnums.Sex.Male)
                 {
@@ -33,9 +33,9 @@ namespace VKAssist
                     return 2;
                 }
             }
-            var formx = getform(x.Sex);
-            var formy = getform(y.Sex);
-            if (formx != formy) return false;
+            var sexGroupX = GetSexGroup(x.Sex);
+            var sexGroupY = GetSexGroup(y.Sex);
+            if (sexGroupX != sexGroupY) return false;
 
             return true;
 
