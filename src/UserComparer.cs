@@ -33,9 +33,7 @@ namespace VKAssist
                     return 2;
                 }
             }
-            var sexGroupX = GetSexGroup(x.Sex);
-            var sexGroupY = GetSexGroup(y.Sex);
-            if (sexGroupX != sexGroupY) return false;
+            if (GetSexGroup(x.Sex) != GetSexGroup(y.Sex)) return false;
 
             return true;
 
